@@ -540,7 +540,7 @@ namespace LPDDR
             }
 
             //Burst transfer constraint
-            else if (burst.Checked)
+            if (burst.Checked)
             {
                 uint preState = uint.Parse(Addr, System.Globalization.NumberStyles.HexNumber);
                 uint postState = 0;

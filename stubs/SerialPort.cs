@@ -32,8 +32,8 @@ namespace System.IO.Ports
         public int DataBits { get; set; }
         public Parity Parity { get; set; }
         public StopBits StopBits { get; set; }
-        public int ReadTimeout { get; set; } = -1;
-        public int WriteTimeout { get; set; } = -1;
+        public int ReadTimeout { get; set; }
+        public int WriteTimeout { get; set; }
 
         public bool IsOpen
         {

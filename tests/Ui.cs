@@ -35,6 +35,7 @@ namespace LPDDR.Tests
         public string Status
         {
             get { return Get<StatusStrip>("statusStrip1").Items[0].Text; }
+            set { Get<StatusStrip>("statusStrip1").Items[0].Text = value; }
         }
 
         public void Click(string button)
@@ -55,9 +56,20 @@ namespace LPDDR.Tests
             }
         }
 
-        // A read completes through DataReceived, which re-enables Read.
-        public void Read()
+        public void Write(string address, string data)
         {
+            Type("b1_Address", address);
+            Type("b1_Data", data);
+            Status = "";
+            Click("b1_Write");
+        }
+
+        // A read completes through DataReceived, which re-enables Read.
+        public void Read(string address)
+        {
+            Type("b1_Address", address);
+            Type("b1_Data", "");
+            Status = "";
             Click("b1_Read");
             Stopwatch clock = Stopwatch.StartNew();
             while (!Get<Button>("b1_Read").Enabled && clock.ElapsedMilliseconds < 10000) Application.DoEvents();
@@ -66,6 +78,7 @@ namespace LPDDR.Tests
 
         public void Dispose()
         {
+            if (Form.IsDisposed) return;
             Form.Close();
             Form.Dispose();
         }
