@@ -117,11 +117,11 @@ namespace LPDDR.Tests
             using (Ui ui = new Ui())
             {
                 ui.Click("Disconnect");
-                string[] singleAddresses = { "", "12G45678", "123456789", "04000000" };
-                string[] burstAddresses = { "00000900", "900", "04000000" };
-                foreach (string address in singleAddresses.Concat(burstAddresses))
+                var addresses = new[] { ("single", ""), ("single", "12G45678"), ("single", "123456789"), ("single", "04000000"),
+                    ("burst", "00000900"), ("burst", "900"), ("burst", "04000000") };
+                foreach (var (transfer, address) in addresses)
                 {
-                    ui.Get<RadioButton>(singleAddresses.Contains(address) ? "single" : "burst").Checked = true;
+                    ui.Get<RadioButton>(transfer).Checked = true;
                     ui.Boxes.Clear();
                     ui.Write(address, "0123456789ABCDEF");
                     Assert.Equal(new[] { "LPDDR SDRAM Address" }, ui.Boxes);
