@@ -190,7 +190,7 @@ namespace LPDDR
                 bBuffer.Add((byte)serialPort1.ReadByte());
             }
 
-            if (bBuffer.Count == 9 && bBuffer != null)
+            if (bBuffer.Count == 9 && bBuffer != null && single.Checked)
             {
                 int i;
 
@@ -338,6 +338,12 @@ namespace LPDDR
                     }
                 }
 
+
+                if (COMPort.SelectedItem == null)
+                {
+                    MessageBox.Show("Select the correct COM port", "Error!");
+                    return;
+                }
 
                 String str = "115200";
 
@@ -725,6 +731,7 @@ namespace LPDDR
             m1bBytes = StringToByteArray( b1_Address.Text);
 
             serialPort1.DiscardInBuffer();
+            bBuffer.Clear();
             if (single.Checked)
             {
                 // Read handshake: command byte 0x32 (single) or 0x34 (burst), then the board sends
@@ -766,13 +773,13 @@ namespace LPDDR
                 return;
             }
 
+            serialPort1.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandler);
             try { serialPort1.Write(m1bBytes, 0, 4); }
             catch (TimeoutException ex)
             { MessageBox.Show(ex.Message, " Write Error!"); return; }
             // Read stays disabled until ProcessBuffer handles the reply and enables it again.
             b1_Read.Enabled = false;
 
-            serialPort1.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandler);
             
 
 

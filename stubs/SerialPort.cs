@@ -14,6 +14,7 @@ namespace System.IO.Ports
         private static readonly object portLock = new object();
         private static SerialPort holder;
         private readonly Queue<byte> input = new Queue<byte>();
+        private readonly Queue<byte> line = new Queue<byte>();
         private readonly object eventLock = new object();
         private SerialDataReceivedEventHandler dataReceived;
 
@@ -57,6 +58,7 @@ namespace System.IO.Ports
             {
                 if (holder == this) holder = null;
             }
+            lock (input) line.Clear();
             DiscardInBuffer();
         }
 
@@ -81,10 +83,9 @@ namespace System.IO.Ports
             lock (input)
             {
                 for (int i = offset; i < offset + count; i++)
-                    foreach (byte b in EvaluationBoard.Receive(buffer[i])) input.Enqueue(b);
-                Monitor.PulseAll(input);
+                    foreach (byte b in EvaluationBoard.Receive(buffer[i])) line.Enqueue(b);
             }
-            TellReceived();
+            ThreadPool.QueueUserWorkItem(delegate { Arrive(); });
         }
 
         public int Read(byte[] buffer, int offset, int count)
@@ -108,27 +109,33 @@ namespace System.IO.Ports
             return one[0];
         }
 
-        // Bytes that came before a handler was attached are told to it once it is.
         public event SerialDataReceivedEventHandler DataReceived
         {
-            add { lock (input) dataReceived += value; TellReceived(); }
+            add { lock (input) dataReceived += value; }
             remove { lock (input) dataReceived -= value; }
         }
 
-        // As in .NET, the event is raised on another thread, one call at a time, while bytes
-        // wait. The event arguments are null: System.dll's have no public constructor, and
-        // Form1's handler does not read them.
-        private void TellReceived()
+        // The board's reply comes down the line one byte at a time. As in .NET, DataReceived is
+        // raised on another thread, one call at a time, as each byte arrives, to the handlers
+        // attached by then. The event arguments are null: System.dll's have no public
+        // constructor, and Form1's handler does not read them.
+        private void Arrive()
         {
-            ThreadPool.QueueUserWorkItem(delegate
+            lock (eventLock)
             {
-                lock (eventLock)
+                while (true)
                 {
                     SerialDataReceivedEventHandler handler;
-                    lock (input) handler = input.Count > 0 ? dataReceived : null;
+                    lock (input)
+                    {
+                        if (line.Count == 0) return;
+                        input.Enqueue(line.Dequeue());
+                        Monitor.PulseAll(input);
+                        handler = dataReceived;
+                    }
                     if (handler != null) handler(this, null);
                 }
-            });
+            }
         }
     }
 
