@@ -548,16 +548,15 @@ namespace LPDDR
             //Burst transfer constraint
             if (burst.Checked)
             {
-                uint preState = uint.Parse(Addr, System.Globalization.NumberStyles.HexNumber);
-                uint postState = 0;
+                uint startAddress = uint.Parse(Addr, System.Globalization.NumberStyles.HexNumber);
 
                 // check if bit 12 of the start address differs from bit 12 of start address + 2048
-                postState = preState + 2048; //0x800 = 0000 1000 0000 0000
+                uint endAddress = startAddress + 2048; //0x800 = 0000 1000 0000 0000
                 // Bit 12 of start and start+2048 differ exactly when the low 12 bits of the start
                 // are 0x800 or more. So a burst is accepted only if it starts in the lower half of
                 // a 4 KB page. Example: 0x00000900 + 0x800 = 0x00001100, bit 12 changes from 0 to
                 // 1, rejected; 0x00001200 + 0x800 = 0x00001A00, bit 12 stays 1, accepted.
-                if (((((postState >> 12) & 0x01) ^ (preState >> 12) & 0x01)) == 1)
+                if (((((endAddress >> 12) & 0x01) ^ (startAddress >> 12) & 0x01)) == 1)
                 {
                     MessageBox.Show("Provided address is crossing 4KB boundary for 2048 Bytes transfer !\n"
                     , "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -566,54 +565,54 @@ namespace LPDDR
             }
 
 
-            string f;
-            string f1;
-            UInt32 i99 = uint.Parse(Addr, System.Globalization.NumberStyles.HexNumber);
+            string alignedAddress;
+            string typedAddress;
+            UInt32 address = uint.Parse(Addr, System.Globalization.NumberStyles.HexNumber);
 
-            char[] UI32 = i99.ToString("X8").ToCharArray();
+            char[] addressDigits = address.ToString("X8").ToCharArray();
             // This holds the character code of the last hex digit of the zero-padded, upper-case
             // form: '0' is 48, '8' is 56 and 'F' is 70. The two range checks below round the
             // address down to a multiple of 8 by rewriting only that digit. Example: 0x0000010D
             // ends in 'D' (68) and becomes 0x00000108; 0x00000103 ends in '3' (51) and becomes
             // 0x00000100.
-            int UI321 = Convert.ToInt32(UI32[7]);
+            int lastDigit = Convert.ToInt32(addressDigits[7]);
 
-            f1 = new String(UI32);
+            typedAddress = new String(addressDigits);
 
 
             if (isChecked)
                 // 64 bit Single Transfer - Double Words 
-                //          0 & 8 - Allowed LSB of Hex value ( UI32[7])
+                //          0 & 8 - Allowed LSB of Hex value ( addressDigits[7])
             {
 
                 // This check runs before rounding, so 03FFFFF9 through 03FFFFFF are rejected
                 // rather than rounded to 03FFFFF8.
-                if (i99 > 0x03FFFFF8)
+                if (address > 0x03FFFFF8)
                 {
                     MessageBox.Show("LPDDR SDRAM address range should be 00000000 - 03FFFFF8", "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return 1;
                 }
 
 
-                if (UI321 > 48 && UI321 < 56)// i.e between 0 and 8 
+                if (lastDigit > 48 && lastDigit < 56)// i.e between 0 and 8 
                 {
-                    UI32[7] = '0';
-                    f = new String(UI32);
+                    addressDigits[7] = '0';
+                    alignedAddress = new String(addressDigits);
                     // Callers parse b1_Address.Text again after this returns, so the rounded
                     // address is the one sent to the board. Keep that parse after validation.
-                    b1_Address.Text = f;
-                    MessageBox.Show("LPDDR SDRAM start address 0x" + f1 + " is not 64-bit aligned\n" +
-                        "Writing to 64-bit aligned start address 0x" + f, "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    b1_Address.Text = alignedAddress;
+                    MessageBox.Show("LPDDR SDRAM start address 0x" + typedAddress + " is not 64-bit aligned\n" +
+                        "Writing to 64-bit aligned start address 0x" + alignedAddress, "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
-                if (UI321 > 56 && UI321 < 71)
+                if (lastDigit > 56 && lastDigit < 71)
                 {
 
-                    UI32[7] = '8';
-                    f = new String(UI32);
-                    b1_Address.Text = f;
-                    MessageBox.Show("LPDDR SDRAM start address 0x" + f1 + " is not 64-bit aligned\n" +
-                        "Writing to 64-bit aligned start address 0x" + f, "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    addressDigits[7] = '8';
+                    alignedAddress = new String(addressDigits);
+                    b1_Address.Text = alignedAddress;
+                    MessageBox.Show("LPDDR SDRAM start address 0x" + typedAddress + " is not 64-bit aligned\n" +
+                        "Writing to 64-bit aligned start address 0x" + alignedAddress, "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
             }
@@ -621,30 +620,30 @@ namespace LPDDR
 
             {
                 // This is the burst upper limit. It is also checked before rounding.
-                if (i99 > 0x03FFF7F8)
+                if (address > 0x03FFF7F8)
                 {
                     MessageBox.Show("LPDDR SDRAM address for burst transfer should satisfy the following criteria: \nAddress + 2048 < 03FFF7F8 ",
                         "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return 1;
                 }
-                if (UI321 > 48 && UI321 < 56)
+                if (lastDigit > 48 && lastDigit < 56)
                 {
 
-                    UI32[7] = '0';
-                    f = new String(UI32);
-                    b1_Address.Text = f;
-                    MessageBox.Show("LPDDR SDRAM start address 0x" + f1 + " is not 64-bit aligned\n" +
-                        "Writing to 64-bit aligned start address 0x" + f, "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    addressDigits[7] = '0';
+                    alignedAddress = new String(addressDigits);
+                    b1_Address.Text = alignedAddress;
+                    MessageBox.Show("LPDDR SDRAM start address 0x" + typedAddress + " is not 64-bit aligned\n" +
+                        "Writing to 64-bit aligned start address 0x" + alignedAddress, "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
-                if (UI321 > 56 && UI321 < 71)
+                if (lastDigit > 56 && lastDigit < 71)
                 {
 
-                    UI32[7] = '8';
-                    f = new String(UI32);
-                    b1_Address.Text = f;
-                    MessageBox.Show("LPDDR SDRAM start address 0x" + f1 + " is not 64-bit aligned\n" +
-                        "Writing to 64-bit aligned start address 0x" + f, "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    addressDigits[7] = '8';
+                    alignedAddress = new String(addressDigits);
+                    b1_Address.Text = alignedAddress;
+                    MessageBox.Show("LPDDR SDRAM start address 0x" + typedAddress + " is not 64-bit aligned\n" +
+                        "Writing to 64-bit aligned start address 0x" + alignedAddress, "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
             }
