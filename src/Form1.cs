@@ -52,7 +52,6 @@ namespace LPDDR
         public void Form1_Load(object sender, EventArgs e)
         {
 
-            System.Diagnostics.Process proc_RevNumber = new System.Diagnostics.Process();
             String[] portName = SerialPort.GetPortNames();
 
             for (int i = 0; i < portName.Length; i++)
@@ -258,9 +257,7 @@ namespace LPDDR
                 string[] hexValues = new string[256];
                 int kvalue1 = 0;
                 string[] AddValues = new string[256];
-                int waddress;
-                waddress = 0;
-                waddress = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
+                int waddress = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
 
                 // A burst reply is 2 leading bytes plus 256 words of 8 bytes: 2 + 256 * 8 = 2050.
                 // k walks the start of each word.
@@ -345,9 +342,7 @@ namespace LPDDR
                     return;
                 }
 
-                String str = "115200";
-
-                int baudrate = int.Parse(str);
+                int baudrate = 115200;
                 serialPort1.PortName = COMPort.SelectedItem.ToString();
                 // 115200 baud, 8 data bits, no parity, 1 stop bit. The 5 s timeouts bound every
                 // handshake Read and Write in the click handlers.
@@ -410,26 +405,20 @@ namespace LPDDR
             int data_val = Data_validation(b1_Data.Text);
             if (data_val == 1) return;
 
-            int yaddress;
-            yaddress = 0;
-            yaddress = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
+            int yaddress = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
             // The address is re-formatted as 8 digits so StringToByteArray yields exactly 4 bytes,
             // most significant first. Example: "100" becomes "00000100", which becomes {00, 00,
             // 01, 00}.
             b1_Address.Text = yaddress.ToString("X8");
-            byte[] m2bBytes = new byte[4];
-            m2bBytes = StringToByteArray(b1_Address.Text);
+            byte[] m2bBytes = StringToByteArray(b1_Address.Text);
 
-            long xdata;
-            xdata = 0;
             // HexNumber parses 16 digits as two's complement, so values above 7FFFFFFFFFFFFFFF
             // come out negative. X16 still prints the same 16 digits, giving 8 bytes. Shorter
             // input is zero-padded: "1F" becomes "000000000000001F".
-            xdata = long.Parse(b1_Data.Text, System.Globalization.NumberStyles.HexNumber);
+            long xdata = long.Parse(b1_Data.Text, System.Globalization.NumberStyles.HexNumber);
             b1_Data.Text = xdata.ToString("X16");
 
-            byte[] xdataBytes = new byte[8];
-            xdataBytes = StringToByteArray(b1_Data.Text);
+            byte[] xdataBytes = StringToByteArray(b1_Data.Text);
 
             // Stale input is dropped so the first byte read back is the reply to the command byte
             // that follows.
@@ -534,10 +523,7 @@ namespace LPDDR
 
             if (Addr.Length < 8 || HexValidation(Addr) == 1)
             {
-                int prevr;
-                prevr = HexValidation(Addr);
-
-                if (prevr == 1)
+                if (HexValidation(Addr) == 1)
                 {
                     MessageBox.Show("Wrong Hexadecimal value !\nPlease enter 8-digit Hexadecimal value as address", "LPDDR SDRAM Address", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return 1;
@@ -690,10 +676,7 @@ namespace LPDDR
                 return 1;
             }
 
-            int prev1;
-            prev1 = HexValidation(DataV);
-
-            if (prev1 == 1)
+            if (HexValidation(DataV) == 1)
             {
                 MessageBox.Show("Wrong Hexadecimal value !\nPlease enter 16-digit Hexadecimal value as data", "LPDDR SDRAM Data", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 1;
@@ -722,12 +705,9 @@ namespace LPDDR
 
 
 
-            int yaddress;
-            yaddress = 0;
-            yaddress = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
+            int yaddress = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
             b1_Address.Text = yaddress.ToString("X8");
-            byte[] m1bBytes = new byte[4];
-            m1bBytes = StringToByteArray( b1_Address.Text);
+            byte[] m1bBytes = StringToByteArray( b1_Address.Text);
 
             serialPort1.DiscardInBuffer();
             bBuffer.Clear();
