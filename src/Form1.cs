@@ -257,7 +257,7 @@ namespace LPDDR
                 string[] hexValues = new string[256];
                 int kvalue1 = 0;
                 string[] AddValues = new string[256];
-                int waddress = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
+                int address = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
 
                 // A burst reply is 2 leading bytes plus 256 words of 8 bytes: 2 + 256 * 8 = 2050.
                 // k walks the start of each word.
@@ -277,9 +277,9 @@ namespace LPDDR
                     hexValues[kvalue1] = cstring8;
                     // Row addresses step by 8 from the start address. Example: a start of 00000100
                     // gives rows 00000100, 00000108, ... up to 00000100 + 255 * 8 = 000008F8.
-                    AddValues[kvalue1] = (waddress.ToString("X8"));
+                    AddValues[kvalue1] = (address.ToString("X8"));
                     kvalue1 = kvalue1 + 1;
-                    waddress = waddress + 8;
+                    address = address + 8;
 
                 }
                 for (int kvalue2 = 0; kvalue2 < 256; kvalue2++)
@@ -405,20 +405,20 @@ namespace LPDDR
             int data_val = Data_validation(b1_Data.Text);
             if (data_val == 1) return;
 
-            int yaddress = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
+            int address = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
             // The address is re-formatted as 8 digits so StringToByteArray yields exactly 4 bytes,
             // most significant first. Example: "100" becomes "00000100", which becomes {00, 00,
             // 01, 00}.
-            b1_Address.Text = yaddress.ToString("X8");
-            byte[] m2bBytes = StringToByteArray(b1_Address.Text);
+            b1_Address.Text = address.ToString("X8");
+            byte[] addressBytes = StringToByteArray(b1_Address.Text);
 
             // HexNumber parses 16 digits as two's complement, so values above 7FFFFFFFFFFFFFFF
             // come out negative. X16 still prints the same 16 digits, giving 8 bytes. Shorter
             // input is zero-padded: "1F" becomes "000000000000001F".
-            long xdata = long.Parse(b1_Data.Text, System.Globalization.NumberStyles.HexNumber);
-            b1_Data.Text = xdata.ToString("X16");
+            long data = long.Parse(b1_Data.Text, System.Globalization.NumberStyles.HexNumber);
+            b1_Data.Text = data.ToString("X16");
 
-            byte[] xdataBytes = StringToByteArray(b1_Data.Text);
+            byte[] dataBytes = StringToByteArray(b1_Data.Text);
 
             // Stale input is dropped so the first byte read back is the reply to the command byte
             // that follows.
@@ -466,7 +466,7 @@ namespace LPDDR
                 return;
             }
 
-            try { serialPort1.Write(m2bBytes, 0, 4); }
+            try { serialPort1.Write(addressBytes, 0, 4); }
             catch (TimeoutException ex)
             { MessageBox.Show(ex.Message, " Write Error!"); return; }
             try
@@ -493,7 +493,7 @@ namespace LPDDR
             }
 
 
-            try { serialPort1.Write(xdataBytes, 0, 8); }
+            try { serialPort1.Write(dataBytes, 0, 8); }
             catch (TimeoutException ex)
             { MessageBox.Show(ex.Message, " Write Error!"); return; }
             
@@ -705,9 +705,9 @@ namespace LPDDR
 
 
 
-            int yaddress = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
-            b1_Address.Text = yaddress.ToString("X8");
-            byte[] m1bBytes = StringToByteArray( b1_Address.Text);
+            int address = int.Parse(b1_Address.Text, System.Globalization.NumberStyles.HexNumber);
+            b1_Address.Text = address.ToString("X8");
+            byte[] addressBytes = StringToByteArray( b1_Address.Text);
 
             serialPort1.DiscardInBuffer();
             bBuffer.Clear();
@@ -753,7 +753,7 @@ namespace LPDDR
             }
 
             serialPort1.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandler);
-            try { serialPort1.Write(m1bBytes, 0, 4); }
+            try { serialPort1.Write(addressBytes, 0, 4); }
             catch (TimeoutException ex)
             { MessageBox.Show(ex.Message, " Write Error!"); return; }
             // Read stays disabled until ProcessBuffer handles the reply and enables it again.
@@ -801,7 +801,7 @@ namespace LPDDR
              //Querying all CIM Win32_PnPEntity Objects without configuration errors
              ObjectQuery objectQuery = new ObjectQuery("SELECT * FROM Win32_PnPEntity WHERE ConfigManagerErrorCode = 0");
 
-            string index=null;
+            string caption=null;
             int i=0;
              using (var comPortSearcher = new ManagementObjectSearcher(connectionScope, objectQuery))
              {
@@ -812,8 +812,8 @@ namespace LPDDR
                         object captionObject = item["Caption"];
                         if (captionObject != null)
                         {
-                            index = captionObject.ToString();
-                            if (index.Contains("(COM"))
+                            caption = captionObject.ToString();
+                            if (caption.Contains("(COM"))
                             {
                                  i=i+1;
                       
@@ -821,8 +821,8 @@ namespace LPDDR
                                 // The text is cut from the last "(COM" and both brackets are
                                 // dropped, so "USB Serial Port (COM5)" gives "COM5". This matches
                                 // the form returned by SerialPort.GetPortNames.
-                                comPortInfo.Name = index.Substring(index.LastIndexOf("(COM")).Replace("(", string.Empty).Replace(")", string.Empty);
-                                comPortInfo.Description = index;
+                                comPortInfo.Name = caption.Substring(caption.LastIndexOf("(COM")).Replace("(", string.Empty).Replace(")", string.Empty);
+                                comPortInfo.Description = caption;
 
                                 comPortInfo.NoOfCOM = i;
                                
